@@ -95,7 +95,7 @@ public class PosTerminal
                 }
             case IT_ABS.enmImpFiscal.SM_IMPRESSORA:
                 {
-                    Printer = new SM_IMPRESSORA.SM_IMPRESSORA();;
+                    Printer = new SM_IMPRESSORA.SM_IMPRESSORA();
                     retorno = true;
                     break;
                 }
