@@ -209,9 +209,7 @@ public class PosTerminal
             case Descricao_enmImpFiscal_SM_IMPRESSORA:
                 return IT_ABS.enmImpFiscal.SM_IMPRESSORA;
             default:
-                IT_ABS.enmImpFiscal Impressora = IT_ABS.enmImpFiscal.NULO;
-                Impressora = (IT_ABS.enmImpFiscal)Enum.Parse(typeof(IT_ABS.enmImpFiscal), impressora);
-                return Impressora;
+                return (IT_ABS.enmImpFiscal)Enum.Parse(typeof(IT_ABS.enmImpFiscal), impressora);
         }
         }
         catch
