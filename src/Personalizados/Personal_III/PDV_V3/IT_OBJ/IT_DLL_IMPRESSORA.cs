@@ -45,8 +45,7 @@ public class PosTerminal
 
     public bool CarregarImpressora(string impressora)
     {
-        IT_ABS.enmImpFiscal Impressora = getImpressora(impressora);
-        return CarregarImpressora(Impressora);
+        return CarregarImpressora(getImpressora(impressora));
     }
 
     public bool CarregarImpressora(IT_ABS.enmImpFiscal Impressora)
@@ -220,8 +219,7 @@ public class PosTerminal
 
     public string getNomeImpressora(string impressora)
     {
-        IT_ABS.enmImpFiscal Impressora = getImpressora(impressora);
-        return getNomeImpressora(Impressora);
+        return getNomeImpressora(getImpressora(impressora));
     }
 
     public string getNomeImpressora(IT_ABS.enmImpFiscal Impressora)
